@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PrinterConfigure.Tests
+{
+    /// <summary>
+    /// Shows a form modally as the program does, runs a user's action on it once it is up, closes
+    /// every message box that appears and keeps its text, and closes the form afterwards.
+    /// </summary>
+    class Ui
+    {
+        public readonly List<string> Messages = new List<string>();
+
+        public DialogResult Show(Form form, Action<Form> act)
+        {
+            bool started = false, done = false;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms.OfType<Form>().ToList())
+                {
+                    FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                    {
+                        Messages.Add((string)text.GetValue(open));
+                        open.Close();
+                        return;
+                    }
+                }
+                if (done && form.Visible)
+                {
+                    form.Close();
+                }
+                else if (!started && form.Visible)
+                {
+                    started = true;
+                    if (act != null) act(form);
+                    done = true;
+                }
+            };
+            timer.Start();
+            try
+            {
+                return form.ShowDialog();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+    }
+}
