@@ -1,3 +1,5 @@
+using System.Text;
+
 namespace BRITETO.Printer
 {
     /// <summary>
@@ -20,6 +22,39 @@ namespace BRITETO.Printer
 
         public abstract int ReadData(ref byte[] buffer);
 
-        public abstract int IsESCProtocol();
+        /// <summary>
+        /// 询问打印机所用的命令集: 0, ESC; 1, TSC; 2, 无应答
+        /// </summary>
+        public int IsESCProtocol()
+        {
+            bool wasOpen = IsPortOpen;
+            if (!wasOpen)
+            {
+                OpenPort();
+            }
+            if (!IsPortOpen)
+            {
+                return 2;
+            }
+
+            int protocol = 2;
+            byte[] answer = new byte[20];
+            byte[] escQuery = new byte[] { 0x1D, 0x49, 0x41 };
+            byte[] tscQuery = Encoding.ASCII.GetBytes("ZZZGETVERSION\r\n");
+            if (WriteData(escQuery, escQuery.Length) && ReadData(ref answer) > 0)
+            {
+                protocol = 0;
+            }
+            else if (WriteData(tscQuery, tscQuery.Length) && ReadData(ref answer) > 0)
+            {
+                protocol = 1;
+            }
+
+            if (!wasOpen)
+            {
+                ClosePort();
+            }
+            return protocol;
+        }
     }
 }

@@ -11,7 +11,8 @@ namespace PrinterConfigure.Tests
 {
     /// <summary>
     /// Shows a form modally as the program does, runs a user's action on it once it is up, closes
-    /// every message box that appears and keeps its text, and closes the form afterwards.
+    /// every message box that appears and keeps its text, and closes the form afterwards. A failure
+    /// inside the action is thrown again once the form is closed.
     /// </summary>
     class Ui
     {
@@ -20,6 +21,7 @@ namespace PrinterConfigure.Tests
         public DialogResult Show(Form form, Action<Form> act)
         {
             bool started = false, done = false;
+            Exception failure = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
@@ -40,19 +42,30 @@ namespace PrinterConfigure.Tests
                 else if (!started && form.Visible)
                 {
                     started = true;
-                    if (act != null) act(form);
-                    done = true;
+                    // Run from the form's message loop, so the timer goes on closing the message
+                    // boxes that the action opens.
+                    form.BeginInvoke((Action)delegate
+                    {
+                        try
+                        {
+                            act(form);
+                        }
+                        catch (Exception e)
+                        {
+                            failure = e;
+                        }
+                        done = true;
+                    });
                 }
             };
             timer.Start();
-            try
+            DialogResult result = form.ShowDialog();
+            timer.Dispose();
+            if (failure != null)
             {
-                return form.ShowDialog();
+                throw new Exception("The action on the form failed", failure);
             }
-            finally
-            {
-                timer.Dispose();
-            }
+            return result;
         }
 
         public static T Find<T>(Form form, string name) where T : Control
