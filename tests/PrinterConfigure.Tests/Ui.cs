@@ -10,9 +10,9 @@ using Xunit;
 namespace PrinterConfigure.Tests
 {
     /// <summary>
-    /// Shows a form modally as the program does, runs a user's action on it once it is up, closes
-    /// every message box that appears and keeps its text, and closes the form afterwards. A failure
-    /// inside the action is thrown again once the form is closed.
+    /// Runs what shows forms as the program does, runs a user's action on each form that comes up
+    /// in turn, closes every message box that appears and keeps its text, and closes each form
+    /// after its action. A failure inside an action is thrown again at the end.
     /// </summary>
     class Ui
     {
@@ -20,52 +20,66 @@ namespace PrinterConfigure.Tests
 
         public DialogResult Show(Form form, Action<Form> act)
         {
-            bool started = false, done = false;
+            DialogResult result = DialogResult.None;
+            Run(() => result = form.ShowDialog(), act);
+            return result;
+        }
+
+        public void Run(Action start, params Action<Form>[] acts)
+        {
+            int next = 0;
+            bool busy = false;
+            Form current = null;
             Exception failure = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                foreach (Form open in Application.OpenForms.OfType<Form>().ToList())
+                List<Form> open = Application.OpenForms.OfType<Form>().Where(f => f.Visible).ToList();
+                foreach (Form form in open)
                 {
-                    FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text != null)
                     {
-                        Messages.Add((string)text.GetValue(open));
-                        open.Close();
+                        Messages.Add((string)text.GetValue(form));
+                        form.Close();
                         return;
                     }
                 }
-                if (done && form.Visible)
+                Form top = open.LastOrDefault();
+                if (busy || top == null)
                 {
-                    form.Close();
+                    return;
                 }
-                else if (!started && form.Visible)
+                if (top == current || next == acts.Length)
                 {
-                    started = true;
-                    // Run from the form's message loop, so the timer goes on closing the message
-                    // boxes that the action opens.
-                    form.BeginInvoke((Action)delegate
+                    top.Close();
+                    return;
+                }
+                current = top;
+                busy = true;
+                Action<Form> act = acts[next++];
+                // Run from the form's message loop, so the timer goes on closing the message
+                // boxes that the action opens.
+                top.BeginInvoke((Action)delegate
+                {
+                    try
                     {
-                        try
-                        {
-                            act(form);
-                        }
-                        catch (Exception e)
-                        {
-                            failure = e;
-                        }
-                        done = true;
-                    });
-                }
+                        act(top);
+                    }
+                    catch (Exception e)
+                    {
+                        failure = failure ?? e;
+                    }
+                    busy = false;
+                });
             };
             timer.Start();
-            DialogResult result = form.ShowDialog();
+            start();
             timer.Dispose();
             if (failure != null)
             {
                 throw new Exception("The action on the form failed", failure);
             }
-            return result;
         }
 
         public static T Find<T>(Form form, string name) where T : Control

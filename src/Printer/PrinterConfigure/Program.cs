@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using BRITETO.EntLib.Ports;
 using BRITETO.Printer.Common;
+using BRITETO.PrinterSetting;
 
 namespace BRITETO.Printer.PrinterConfigure
 {
@@ -19,6 +20,12 @@ namespace BRITETO.Printer.PrinterConfigure
             {
                 return;
             }
+            SerialPrinter printer = new SerialPrinter(portSettings, args[0]);
+            FormSetting_118 formSetting = new FormSetting_118();
+            formSetting.WhichProtocol = printer.IsESCProtocol();
+            formSetting.IsFactory = args.Length > 2 && args[2] == "--factory";
+            formSetting.SetPrinter(printer);
+            Application.Run(formSetting);
         }
     }
 }
