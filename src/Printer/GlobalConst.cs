@@ -141,7 +141,7 @@ namespace BRITETO.Printer
         /// Every entry, including the last, ends with a comma, the same convention as the other
         /// lists.
         /// </summary>
-        public static string TP805_Serial = "TP805,POS80B,SMP-R385,MPRINT G80,MAX80I,HKA80,STEP-5,";
+        public static string TP805_Serial = "TP805,POS80B,SMP-R385,MPRINT G80,MAX80X,HKA80,STEP-5,";
         #endregion
         #region MLP2 /M-5_Serials
         /// <summary>
