@@ -773,8 +773,9 @@ namespace BRITETO.PrinterSetting
                 this.dataReceived[83] = (byte)(rdoAutoFeedLabelDisable.Checked ? 0 : 1);
             }
             short labelLength;
-            // If the text is empty or fails to parse, bytes 70 and 71 keep their read values.
-            if (Int16.TryParse(txtLabelLength.Text, out labelLength))
+            // If the field is hidden (not factory), empty or fails to parse, bytes 70 and 71 keep
+            // their read values.
+            if (IsFactory && Int16.TryParse(txtLabelLength.Text, out labelLength))
             {
                 // For example, 500 becomes 4000, stored as 160 at index 70 and 15 at index 71.
                 this.dataReceived[70] = (byte)(labelLength * 8 % 256);
