@@ -53,7 +53,7 @@ def main():
 
     if protocol == 'esc':
         # The program reads the ESC version's digits at indexes 1, 3, 4, 6 and 7.
-        commands = [(b'\x1d\x49\x41', 0, lambda _: send(b'V%d.0%d.0%d' % digits)),
+        commands = [(b'\x1d\x49\x41', 0, lambda _: send(b'V%d.%d%d.00' % digits)),
                     (b'\x12\x62', 0, send_block),
                     (b'\x12\x63', 256, store_block)]
     else:
