@@ -489,8 +489,8 @@ namespace BRITETO.PrinterSetting
                 // The ESC reply holds ASCII digits, so 48 ('0') is subtracted from each. For
                 // example, '2' at index 1 and '0' at indexes 3, 4, 6 and 7 give 20000, which means
                 // five levels.
-                int intPrintSpeedSetPoint = (tmpReceiveData[1] - 48) * 10000 + ((tmpReceiveData[3] - 48) * 10 + tmpReceiveData[4] - 48) * 100 + (tmpReceiveData[6] - 48) * 10 + tmpReceiveData[7] - 48;
-                if (intPrintSpeedSetPoint >= 15000)
+                int intVersion = (tmpReceiveData[1] - 48) * 10000 + ((tmpReceiveData[3] - 48) * 10 + tmpReceiveData[4] - 48) * 100 + (tmpReceiveData[6] - 48) * 10 + tmpReceiveData[7] - 48;
+                if (intVersion >= 15000)
                 {
                     PDLevel = 5;
                 }
