@@ -554,13 +554,13 @@ namespace BRITETO.PrinterSetting
             byte[] ESCgsCommand = new byte[2] { 0x12, 0x62 };
             if (TSC_PROTOCOL == WhichProtocol)
             {
-                printer.WriteData(TSCgsCommand, 6);
+                printer.WriteData(TSCgsCommand, TSCgsCommand.Length);
                 System.Threading.Thread.Sleep(100);
             }
             else
             {
                 // Every protocol other than TSC, STAR included, uses the ESC read command.
-                printer.WriteData(ESCgsCommand, 2);
+                printer.WriteData(ESCgsCommand, ESCgsCommand.Length);
                 System.Threading.Thread.Sleep(100);
             }
 
