@@ -651,7 +651,7 @@ namespace BRITETO.PrinterSetting
             }
             // Bytes 70 (low) and 71 (high) hold eight times the shown length. For example, 0x20
             // and 0x03 give 800, shown as 100. Integer division drops any remainder.
-            this.txtLabelLength.Text = (((dataReceived[71] * 256 + dataReceived[70])) / 8).ToString();
+            this.txtLabelLength.Text = ((dataReceived[71] * 256 + dataReceived[70]) / 8).ToString();
         }
 
         /// <summary>
